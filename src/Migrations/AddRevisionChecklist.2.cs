@@ -1,0 +1,7 @@
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+namespace CertAdmin.Scheme.Migrations;
+
+using Microsoft.EntityFrameworkCore.Migrations;
+
+public partial class AddRevisionChecklist : Migration {
+}

@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace CertAdmin.Scheme.Migrations
+{
+    public partial class AddSectionIsNotRelevant : Migration
+    {
+    }
+}
