@@ -7,5 +7,6 @@ namespace CertAdmin.Scheme.Migrations
     /// <inheritdoc />
     public partial class AddApplicationSubmissions : Migration
     {
+        protected override void Up(MigrationBuilder migrationBuilder) { }
     }
 }

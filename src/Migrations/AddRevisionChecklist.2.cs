@@ -4,4 +4,5 @@ namespace CertAdmin.Scheme.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 public partial class AddRevisionChecklist : Migration {
+    protected override void Up(MigrationBuilder migrationBuilder) { }
 }

@@ -1,6 +1,10 @@
+#nullable enable
+
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using CertAdmin.Scheme.Utility;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 namespace CertAdmin.Scheme.Model;
 
@@ -107,4 +111,31 @@ public class SubmissionCounter
     /// Last number issued for the year; the next submission number is this value plus one.
     /// </summary>
     public int LastNumber { get; set; }
+}
+
+public class ApplicationSubmissionConfiguration : IEntityTypeConfiguration<ApplicationSubmission>
+{
+    public void Configure(EntityTypeBuilder<ApplicationSubmission> builder)
+    {
+        // NoAction: deleting a person who still has submissions is refused.
+        builder.HasOne(x => x.Applicant)
+            .WithMany()
+            .HasForeignKey(x => x.ApplicantPersonId)
+            .OnDelete(DeleteBehavior.NoAction);
+
+        // ApplicantPersonId leads the index, so it also serves the foreign key.
+        builder.HasIndex(x => new { x.ApplicantPersonId, x.ApprovalTypeId, x.SubmittedAt });
+    }
+}
+
+public class ApplicationSubmissionAttachmentConfiguration : IEntityTypeConfiguration<ApplicationSubmissionAttachment>
+{
+    public void Configure(EntityTypeBuilder<ApplicationSubmissionAttachment> builder)
+    {
+        // Cascade: deleting a submission removes its attachments.
+        builder.HasOne(x => x.ApplicationSubmission)
+            .WithMany(x => x.Attachments)
+            .HasForeignKey(x => x.ApplicationSubmissionId)
+            .OnDelete(DeleteBehavior.Cascade);
+    }
 }
