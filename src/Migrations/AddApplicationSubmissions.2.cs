@@ -7,6 +7,5 @@ namespace CertAdmin.Scheme.Migrations
     /// <inheritdoc />
     public partial class AddApplicationSubmissions : Migration
     {
-        protected override void Up(MigrationBuilder migrationBuilder) { }
     }
 }

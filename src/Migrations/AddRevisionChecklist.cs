@@ -1,3 +1,5 @@
+using CertAdmin.Scheme.Model;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
@@ -5,6 +7,8 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace CertAdmin.Scheme.Migrations
 {
     /// <inheritdoc />
+    [DbContext(typeof(CertContext))]
+    [Migration("20260312091500_AddRevisionChecklist")]
     public partial class AddRevisionChecklist : Migration
     {
         /// <inheritdoc />

@@ -75,206 +75,264 @@ constraints: table => {
         // exist first.
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 1,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 1 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 2,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 2 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 3,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 3 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 4,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 4 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 5,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 5 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 6,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 6 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 7,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 7 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 8,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 8 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 9,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 9 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 10,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 10 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 11,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 11 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 12,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 12 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 13,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 13 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 14,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 14 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 15,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 15 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 16,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 16 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 17,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 17 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 18,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 18 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 19,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 19 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 20,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 20 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 21,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 21 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 22,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 22 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 23,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 23 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 24,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 24 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 25,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 25 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 26,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 26 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 27,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 27 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 28,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 28 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         migrationBuilder.UpdateData(
 table: "RevisionChecklistTemplateTasks",
-keyColumn: "Id",
-keyValue: 29,
-column: "RequiresDocument",
-value: false);
+keyColumns: new[] { "Id" },
+keyColumnTypes: new[] { "int" },
+keyValues: new object[] { 29 },
+columns: new[] { "RequiresDocument" },
+columnTypes: new[] { "bit" },
+values: new object[] { false });
 
         // SQL Server does not index foreign key columns on its own. This index serves lookups of
         // entries by task and the cascade delete above.

@@ -24,9 +24,11 @@ namespace CertAdmin.Scheme.Migrations
             // 既存のセルフレビュー(id 183)は IsInternal=false のまま (従来通り本人もチェック可能)。
             migrationBuilder.UpdateData(
                 table: "RevisionChecklistTemplateTasks",
-                keyColumn: "Id",
-                keyValue: 183,
+                keyColumns: new[] { "Id" },
+                keyColumnTypes: new[] { "int" },
+                keyValues: new object[] { 183 },
                 columns: new[] { "IsInternal" },
+                columnTypes: new[] { "bit" },
                 values: new object[] { false });
 
             // Covers ids 184 to 214 inclusive, 31 rows; all become internal except 190, which
@@ -35,9 +37,11 @@ namespace CertAdmin.Scheme.Migrations
             {
                 migrationBuilder.UpdateData(
                     table: "RevisionChecklistTemplateTasks",
-                    keyColumn: "Id",
-                    keyValue: id,
+                    keyColumns: new[] { "Id" },
+                    keyColumnTypes: new[] { "int" },
+                    keyValues: new object[] { id },
                     columns: new[] { "IsInternal" },
+                    columnTypes: new[] { "bit" },
                     values: new object[] { id != 190 });
             }
         }

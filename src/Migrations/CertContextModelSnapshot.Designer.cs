@@ -5,7 +5,6 @@ namespace CertAdmin.Scheme.Migrations
 {
     partial class CertContextModelSnapshot : ModelSnapshot
     {
-        protected override void BuildModel(Microsoft.EntityFrameworkCore.ModelBuilder modelBuilder) { }
     }
 }
 #pragma warning restore CS1591

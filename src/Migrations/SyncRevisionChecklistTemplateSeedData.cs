@@ -21,161 +21,193 @@ namespace CertAdmin.Scheme.Migrations
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 1);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 2);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 3);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 4);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 5);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 6);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 7);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 8);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 9);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 10);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 11);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 12);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 13);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 14);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 15);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 16);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 17);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 18);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 19);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 20);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 21);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 22);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 23);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 24);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 25);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 26);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 27);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 28);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 29);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 30);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 31);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 32);
 
             // Sections 1–11 can only be deleted here because tasks 1–32, which are all the rows
@@ -183,56 +215,67 @@ namespace CertAdmin.Scheme.Migrations
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 1);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 2);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 3);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 4);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 5);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 6);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 7);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 8);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 9);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 10);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 11);
 
             // Sections are inserted before tasks because the task rows below refer to ids 61–71,
@@ -240,6 +283,7 @@ namespace CertAdmin.Scheme.Migrations
             migrationBuilder.InsertData(
                 table: "RevisionChecklistTemplateSections",
                 columns: new[] { "Id", "ExternalDescription", "ExternalTitle", "IsLocked", "RevisionChecklistTemplateId", "SectionNumber", "Title" },
+                columnTypes: new[] { "int", "nvarchar(1000)", "nvarchar(250)", "bit", "int", "int", "nvarchar(250)" },
                 values: new object[,]
                 {
                     { 61, "Innledende planlegging og koordinering av 5-års revisjon.", "Oppstart", false, 1, 1, "Oppstart" },
@@ -261,6 +305,7 @@ namespace CertAdmin.Scheme.Migrations
             migrationBuilder.InsertData(
                 table: "RevisionChecklistTemplateTasks",
                 columns: new[] { "Id", "AssignedTo", "Description", "DueDaysFromStart", "ExternalDescription", "IsLocked", "Order", "ProjectLeaderApproved", "QualityAssurerApproved", "RequiresDocument", "RevisionChecklistTemplateSectionId" },
+                columnTypes: new[] { "int", "nvarchar(200)", "nvarchar(500)", "int", "nvarchar(500)", "bit", "int", "bit", "bit", "bit", "int" },
                 values: new object[,]
                 {
                     { 183, "Innehaver", "Skjema for 5-års revisjon", null, null, false, 1, false, false, false, 61 },
@@ -307,161 +352,193 @@ namespace CertAdmin.Scheme.Migrations
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 183);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 184);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 185);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 186);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 187);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 188);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 189);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 190);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 191);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 192);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 193);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 194);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 195);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 196);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 197);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 198);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 199);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 200);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 201);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 202);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 203);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 204);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 205);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 206);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 207);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 208);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 209);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 210);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 211);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 212);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 213);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 214);
 
             // Sections 61–71 are referenced only by tasks 183–214, which were all deleted above,
@@ -469,56 +546,67 @@ namespace CertAdmin.Scheme.Migrations
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 61);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 62);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 63);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 64);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 65);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 66);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 67);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 68);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 69);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 70);
 
             migrationBuilder.DeleteData(
                 table: "RevisionChecklistTemplateSections",
                 keyColumn: "Id",
+                keyColumnType: "int",
                 keyValue: 71);
 
             // This restores section ids 1–11, which Up freed. The values must match those Up
@@ -527,6 +615,7 @@ namespace CertAdmin.Scheme.Migrations
             migrationBuilder.InsertData(
                 table: "RevisionChecklistTemplateSections",
                 columns: new[] { "Id", "ExternalDescription", "ExternalTitle", "IsLocked", "RevisionChecklistTemplateId", "SectionNumber", "Title" },
+                columnTypes: new[] { "int", "nvarchar(1000)", "nvarchar(250)", "bit", "int", "int", "nvarchar(250)" },
                 values: new object[,]
                 {
                     { 1, "Innledende planlegging og koordinering av 5-års revisjon.", "Oppstart", false, 1, 1, "Oppstart" },
@@ -548,6 +637,7 @@ namespace CertAdmin.Scheme.Migrations
             migrationBuilder.InsertData(
                 table: "RevisionChecklistTemplateTasks",
                 columns: new[] { "Id", "AssignedTo", "Description", "DueDaysFromStart", "ExternalDescription", "IsLocked", "Order", "ProjectLeaderApproved", "QualityAssurerApproved", "RequiresDocument", "RevisionChecklistTemplateSectionId" },
+                columnTypes: new[] { "int", "nvarchar(200)", "nvarchar(500)", "int", "nvarchar(500)", "bit", "int", "bit", "bit", "bit", "int" },
                 values: new object[,]
                 {
                     { 1, "Innehaver", "Skjema for 5-års revisjon", null, null, false, 1, false, false, false, 1 },
