@@ -11,7 +11,7 @@ using Microsoft.EntityFrameworkCore.Diagnostics;
 
 namespace CertAdmin.Scheme.Stubs;
 
-public static class SqlServerStandIn
+public static partial class SqlServerStandIn
 {
     /// <summary>A CertContext on the SQLite database file <paramref name="databaseFile"/>.</summary>
     public static CertContext CreateContext(string databaseFile) =>
