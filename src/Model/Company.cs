@@ -33,7 +33,7 @@ public class Company
 
     public bool Enterprise { get; set; }
 
-    public bool IsActive { get; set; }
+    public bool IsActive { get; set; } = true;
 
     public int? ParentId { get; set; }
     public virtual Company Parent { get; set; }
