@@ -113,9 +113,10 @@ JOIN RevisionChecklistTasks t ON t.Id = m.RevisionChecklistTaskId");
                 oldType: "int",
                 oldNullable: true);
 
-            // This restores the cascade from tasks to messages that existed before Up.
+            // This restores the cascade from tasks to messages that existed before Up, under the
+            // old name that Up drops.
             migrationBuilder.AddForeignKey(
-                name: "FK_RevisionChecklistTaskMessages_RevisionChecklistTasks_RevisionChecklistTaskId",
+                name: "FK_RevisionChecklistTaskEntries_RevisionChecklistTasks_RevisionChecklistTaskId",
                 table: "RevisionChecklistTaskMessages",
                 column: "RevisionChecklistTaskId",
                 principalTable: "RevisionChecklistTasks",

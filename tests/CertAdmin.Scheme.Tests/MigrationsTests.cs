@@ -56,6 +56,7 @@ public class MigrationsTests
     [InlineData("AddRevisionChecklist")]
     [InlineData("AddRevisionPortfolioUserNotifications")]
     [InlineData("AddApplicationSubmissions")]
+    [InlineData("MoveMessagesToSection")]
     public void DownUndoesUp(string name)
     {
         using var context = SqlServerContext();
@@ -73,5 +74,8 @@ public class MigrationsTests
         Assert.Equal(
             migration.UpOperations.OfType<AddForeignKeyOperation>().Select(o => o.Name).Order(),
             migration.DownOperations.OfType<DropForeignKeyOperation>().Select(o => o.Name).Order());
+        Assert.Equal(
+            migration.UpOperations.OfType<DropForeignKeyOperation>().Select(o => o.Name).Order(),
+            migration.DownOperations.OfType<AddForeignKeyOperation>().Select(o => o.Name).Order());
     }
 }
