@@ -88,7 +88,8 @@ namespace CertAdmin.Scheme.Migrations
                 name: "ApplicantPersonId",
                 table: "ApplicationSubmissions");
 
-            // Restored columns hold empty strings, not the deleted values.
+            // Restored columns hold empty strings, not the deleted values; IdempotencyKey is
+            // filled below.
             migrationBuilder.AddColumn<string>(
                 name: "ApplicantEmail",
                 table: "ApplicationSubmissions",
@@ -134,8 +135,11 @@ namespace CertAdmin.Scheme.Migrations
                 table: "ApplicationSubmissions",
                 column: "ApplicantUserId");
 
-            // Every restored row gets empty strings for both columns. This unique index can
-            // therefore be built only while the table holds at most one row.
+            // Every restored row gets an empty ApplicantUserId, so each row takes its own Id as
+            // IdempotencyKey; the unique index can then be built over any number of rows. EXEC
+            // compiles the update apart from the script's batch, in which the column is new.
+            migrationBuilder.Sql("EXEC(N'UPDATE ApplicationSubmissions SET IdempotencyKey = CONVERT(nvarchar(100), Id)')");
+
             migrationBuilder.CreateIndex(
                 name: "IX_ApplicationSubmissions_ApplicantUserId_IdempotencyKey",
                 table: "ApplicationSubmissions",
