@@ -1965,8 +1965,8 @@ namespace CertAdmin.Scheme.Migrations
                     new
                     {
                         Id = 1,
-                        Description = "Innledende planlegging og koordinering av 5-års revisjon.",
-                        ExternalDescription = "Oppstart",
+                        ExternalDescription = "Innledende planlegging og koordinering av 5-års revisjon.",
+                        ExternalTitle = "Oppstart",
                         RevisionChecklistTemplateId = 1,
                         SectionNumber = 1,
                         Title = "Oppstart"
@@ -1974,8 +1974,8 @@ namespace CertAdmin.Scheme.Migrations
                     new
                     {
                         Id = 2,
-                        Description = "Vurdering av miljøpåvirkning og oppdatering av miljødokumentasjon.",
-                        ExternalDescription = "Miljøvurdering",
+                        ExternalDescription = "Vurdering av miljøpåvirkning og oppdatering av miljødokumentasjon.",
+                        ExternalTitle = "Miljøvurdering",
                         RevisionChecklistTemplateId = 1,
                         SectionNumber = 2,
                         Title = "Miljøvurdering"
@@ -1983,8 +1983,8 @@ namespace CertAdmin.Scheme.Migrations
                     new
                     {
                         Id = 3,
-                        Description = "Vurdering av brannsikkerhet og oppdatering av brannsikkerhetsdokumentasjon.",
-                        ExternalDescription = "Brannvurdering",
+                        ExternalDescription = "Vurdering av brannsikkerhet og oppdatering av brannsikkerhetsdokumentasjon.",
+                        ExternalTitle = "Brannvurdering",
                         RevisionChecklistTemplateId = 1,
                         SectionNumber = 3,
                         Title = "Brannvurdering"
@@ -1992,8 +1992,8 @@ namespace CertAdmin.Scheme.Migrations
                     new
                     {
                         Id = 4,
-                        Description = "Oppdatering av alle figurer i godkjenningsdokumentene.",
-                        ExternalDescription = "Oppdatering av figurer",
+                        ExternalDescription = "Oppdatering av alle figurer i godkjenningsdokumentene.",
+                        ExternalTitle = "Oppdatering av figurer",
                         RevisionChecklistTemplateId = 1,
                         SectionNumber = 4,
                         Title = "Oppdatering av figurer"
@@ -2001,8 +2001,8 @@ namespace CertAdmin.Scheme.Migrations
                     new
                     {
                         Id = 5,
-                        Description = "Vurdering av om grunnlaget for godkjenning fortsatt er gyldig.",
-                        ExternalDescription = "Grunnlaget for godkjenning",
+                        ExternalDescription = "Vurdering av om grunnlaget for godkjenning fortsatt er gyldig.",
+                        ExternalTitle = "Grunnlaget for godkjenning",
                         RevisionChecklistTemplateId = 1,
                         SectionNumber = 5,
                         Title = "Grunnlaget for godkjenning"
@@ -2010,8 +2010,8 @@ namespace CertAdmin.Scheme.Migrations
                     new
                     {
                         Id = 6,
-                        Description = "Gjennomgang av resultater fra overvåkende kontroll og vurdering av justeringer.",
-                        ExternalDescription = "Overvåkende kontroll",
+                        ExternalDescription = "Gjennomgang av resultater fra overvåkende kontroll og vurdering av justeringer.",
+                        ExternalTitle = "Overvåkende kontroll",
                         RevisionChecklistTemplateId = 1,
                         SectionNumber = 6,
                         Title = "Overvåkende kontroll"
@@ -2019,8 +2019,8 @@ namespace CertAdmin.Scheme.Migrations
                     new
                     {
                         Id = 7,
-                        Description = "Verifisering av CE-merking og tilhørende dokumentasjon.",
-                        ExternalDescription = "CE-merking",
+                        ExternalDescription = "Verifisering av CE-merking og tilhørende dokumentasjon.",
+                        ExternalTitle = "CE-merking",
                         RevisionChecklistTemplateId = 1,
                         SectionNumber = 7,
                         Title = "CE-merking"
@@ -2028,8 +2028,8 @@ namespace CertAdmin.Scheme.Migrations
                     new
                     {
                         Id = 8,
-                        Description = "Revisjon og oppdatering av hoveddokument, vedlegg og tilhørende dokumentasjon.",
-                        ExternalDescription = "Revisjon av godkjenningsdokumenter",
+                        ExternalDescription = "Revisjon og oppdatering av hoveddokument, vedlegg og tilhørende dokumentasjon.",
+                        ExternalTitle = "Revisjon av godkjenningsdokumenter",
                         RevisionChecklistTemplateId = 1,
                         SectionNumber = 8,
                         Title = "Revisjon av godkjenningsdokumenter"
@@ -2037,8 +2037,8 @@ namespace CertAdmin.Scheme.Migrations
                     new
                     {
                         Id = 9,
-                        Description = "Sluttkontroll, godkjenning og utstedelse av revidert godkjenning.",
-                        ExternalDescription = "Sluttkontroll og utstedelse",
+                        ExternalDescription = "Sluttkontroll, godkjenning og utstedelse av revidert godkjenning.",
+                        ExternalTitle = "Sluttkontroll og utstedelse",
                         RevisionChecklistTemplateId = 1,
                         SectionNumber = 9,
                         Title = "Sluttkontroll og utstedelse"

@@ -164,15 +164,15 @@ public partial class AddRevisionChecklist : Migration {
             columnTypes: new[] { "int", "nvarchar(1000)", "nvarchar(250)", "int", "int", "nvarchar(250)" },
             values: new object[,]
             {
-                { 1, "Oppstart", null, 1, 1, "Oppstart" },
-                { 2, "Miljøvurdering", null, 1, 2, "Miljøvurdering" },
-                { 3, "Brannvurdering", null, 1, 3, "Brannvurdering" },
-                { 4, "Oppdatering av figurer", null, 1, 4, "Oppdatering av figurer" },
-                { 5, "Grunnlaget for godkjenning", null, 1, 5, "Grunnlaget for godkjenning" },
-                { 6, "Overvåkende kontroll", null, 1, 6, "Overvåkende kontroll" },
-                { 7, "CE-merking", null, 1, 7, "CE-merking" },
-                { 8, "Revisjon av godkjenningsdokumenter", null, 1, 8, "Revisjon av godkjenningsdokumenter" },
-                { 9, "Sluttkontroll og utstedelse", null, 1, 9, "Sluttkontroll og utstedelse" }
+                { 1, "Innledende planlegging og koordinering av 5-års revisjon.", "Oppstart", 1, 1, "Oppstart" },
+                { 2, "Vurdering av miljøpåvirkning og oppdatering av miljødokumentasjon.", "Miljøvurdering", 1, 2, "Miljøvurdering" },
+                { 3, "Vurdering av brannsikkerhet og oppdatering av brannsikkerhetsdokumentasjon.", "Brannvurdering", 1, 3, "Brannvurdering" },
+                { 4, "Oppdatering av alle figurer i godkjenningsdokumentene.", "Oppdatering av figurer", 1, 4, "Oppdatering av figurer" },
+                { 5, "Vurdering av om grunnlaget for godkjenning fortsatt er gyldig.", "Grunnlaget for godkjenning", 1, 5, "Grunnlaget for godkjenning" },
+                { 6, "Gjennomgang av resultater fra overvåkende kontroll og vurdering av justeringer.", "Overvåkende kontroll", 1, 6, "Overvåkende kontroll" },
+                { 7, "Verifisering av CE-merking og tilhørende dokumentasjon.", "CE-merking", 1, 7, "CE-merking" },
+                { 8, "Revisjon og oppdatering av hoveddokument, vedlegg og tilhørende dokumentasjon.", "Revisjon av godkjenningsdokumenter", 1, 8, "Revisjon av godkjenningsdokumenter" },
+                { 9, "Sluttkontroll, godkjenning og utstedelse av revidert godkjenning.", "Sluttkontroll og utstedelse", 1, 9, "Sluttkontroll og utstedelse" }
             });
 
         migrationBuilder.InsertData(

@@ -52,6 +52,24 @@ public class MigrationsTests
         Assert.False(context.Database.HasPendingModelChanges());
     }
 
+    [Fact]
+    public void TemplateSectionSeedRowsAreTheSameInTheTargetModelsBeforeTheSeedSync()
+    {
+        // No migration between these two changes the seeded template sections; only the IsLocked column is new.
+        using var context = SqlServerContext();
+        var rows = new[] { "AddDiscriminatorIndex", "MoveMessagesToSection" }
+            .Select(name => CreateMigration(context, name).TargetModel!.FindEntityType(typeof(RevisionChecklistTemplateSection).FullName!)!.GetSeedData()
+                .Select(row => string.Join(", ", row.Where(p => p.Key != "IsLocked").OrderBy(p => p.Key).Select(p => $"{p.Key}={p.Value}"))).ToList())
+            .ToList();
+        Assert.Equal(rows[1], rows[0]);
+    }
+
+    private static Migration CreateMigration(CertContext context, string name)
+    {
+        var migrations = context.GetService<IMigrationsAssembly>();
+        return migrations.CreateMigration(migrations.Migrations[Ids.Single(id => id.EndsWith("_" + name))], context.Database.ProviderName!);
+    }
+
     [Theory]
     [InlineData("AddRevisionChecklist")]
     [InlineData("AddRevisionPortfolioUserNotifications")]
@@ -60,8 +78,7 @@ public class MigrationsTests
     public void DownUndoesUp(string name)
     {
         using var context = SqlServerContext();
-        var migrations = context.GetService<IMigrationsAssembly>();
-        var migration = migrations.CreateMigration(migrations.Migrations[Ids.Single(id => id.EndsWith("_" + name))], context.Database.ProviderName!);
+        var migration = CreateMigration(context, name);
 
         var createdTables = migration.UpOperations.OfType<CreateTableOperation>().Select(o => o.Name).ToHashSet();
         Assert.Equal(createdTables.Order(), migration.DownOperations.OfType<DropTableOperation>().Select(o => o.Name).Order());
