@@ -73,10 +73,8 @@ namespace CertAdmin.Scheme.Migrations
                         .IsRequired()
                         .HasMaxLength(100), "nvarchar(100)");
 
-                // With a database default of true and a non-nullable bool, EF treats false as "not
-                // set" and leaves the column out of the INSERT. A new row therefore starts active
-                // even if false was assigned before the first save. Setting false takes effect
-                // from the next update onward.
+                // With a database default of true, EF takes true as this bool's sentinel: an INSERT
+                // leaves the column out only while IsActive is true, so an explicit false is stored.
                 RelationalPropertyBuilderExtensions.HasDefaultValue(
                     RelationalPropertyBuilderExtensions.HasColumnType<bool>(
                         b.Property<bool>("IsActive")
