@@ -21,7 +21,8 @@ namespace CertAdmin.Scheme.Migrations
                 nullable: false,
                 defaultValue: false);
 
-            // 既存のセルフレビュー(id 183)は IsInternal=false のまま (従来通り本人もチェック可能)。
+            // The holder's own form (id 183) stays IsInternal = false, so the holder can still check
+            // it off as before.
             migrationBuilder.UpdateData(
                 table: "RevisionChecklistTemplateTasks",
                 keyColumns: new[] { "Id" },

@@ -1,5 +1,3 @@
-#nullable disable
-
 using CertAdmin.Scheme.Model;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
